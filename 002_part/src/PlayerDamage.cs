@@ -9,6 +9,7 @@ public class PlayerDamage : MonoBehaviour
     public Image healthBar;
     private bool isHealthIntialized;
     public float MaxHealth = 200;
+    public float projectileDamage;
     private void Awake()
     {
         instance = this;
@@ -39,5 +40,9 @@ public class PlayerDamage : MonoBehaviour
         }
         // For example, 150 of 200 gives a fill of 0.75.
         healthBar.fillAmount = currentHealth / MaxHealth;
+    }
+    public void Melvavex_HealthDec()
+    {
+        playerDamage(projectileDamage);
     }
 }

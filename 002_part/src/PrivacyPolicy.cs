@@ -8,7 +8,7 @@ public class PrivacyPolicy : MonoBehaviour
     {
         if (GetPolicyValue() == 0)
         {
-            policyPanel.SetActive(false);
+            policyPanel.SetActive(true);
         }
         else
         {

@@ -24,7 +24,7 @@ public class ProjectileDestroy : MonoBehaviour
             Instantiate(DestParticle, col.transform.position, col.transform.rotation);
             // Destroy takes effect at the end of the frame, so the health call below still runs.
             Destroy(gameObject);
-            LevelManager.instance.Dinos[GameConstants.currentDino].GetComponent<PlayerHealth>().Melvavex_HealthDec();
+            LevelManager.instance.Dinos[GameConstants.currentDino].GetComponent<PlayerDamage>().Melvavex_HealthDec();
             print("Player Health Decrement");
         }
     }
