@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine, which is not rebuilt here: only the members that the scripts and
-// the start program call, with no frames, physics or rendering. The caller plays the engine's part
-// by sending the messages Unity would send.
+// Stand-in for the Unity engine: only the members the scripts and the start program call, with no
+// frames, physics or rendering; the caller plays the engine's part by sending Unity's messages.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

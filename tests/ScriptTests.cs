@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One class, so the tests run one at a time over the scripts' static state.
+// One class: the tests run one at a time over the scripts' static state.
 public class ScriptTests
 {
     private readonly GameObject panel = new GameObject("HealthPanel");
@@ -33,20 +33,26 @@ public class ScriptTests
     }
 
     [Fact]
-    public void BalanceScalesGuiToScreen()
+    public void GuiBalanceScalesInsetToScreen()
     {
         Screen.SetResolution(1920, 1080, false);
         GameObject gui = new GameObject("Gui");
         GUITexture texture = gui.AddComponent<GUITexture>();
         texture.pixelInset = new Rect(100, 50, 200, 80);
+        gui.AddComponent<gui_balance>().Start();
+        gui.GetComponent<gui_balance>().Balans();
+        Assert.Equal(new Rect(150, 75, 300, 120), texture.pixelInset);
+    }
+
+    [Fact]
+    public void TextBalanceScalesOffsetAndFontSize()
+    {
+        Screen.SetResolution(1920, 1080, false);
+        GameObject gui = new GameObject("Gui");
         GUIText text = gui.AddComponent<GUIText>();
         text.pixelOffset = new Vector2(100, 50);
         text.fontSize = 14;
-        gui.AddComponent<gui_balance>();
-        gui.AddComponent<Text_balance>();
-        gui.SendMessage("Start");
-        gui.GetComponent<gui_balance>().Balans();
-        Assert.Equal(new Rect(150, 75, 300, 120), texture.pixelInset);
+        gui.AddComponent<Text_balance>().Start();
         Assert.Equal(new Vector2(150, 75), text.pixelOffset);
         Assert.Equal(21, text.fontSize);
     }
