@@ -4,13 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-namespace UnityScript.Lang
-{
-    public class UnityBuiltins
-    {
-    }
-}
-
 namespace UnityEngine
 {
     public struct Vector2
