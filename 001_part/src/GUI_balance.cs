@@ -49,20 +49,20 @@ public class gui_balance : MonoBehaviour
 		float num = posX / scrinBalansWidth;
 		// Rect is a struct, so each field is changed on a copy that must be assigned back.
 		Rect pixelInset = ((Component)this).GetComponent<GUITexture>().pixelInset;
-		float x = (pixelInset.x = num);
-		Rect pixelInset2 = (((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset);
+		pixelInset.x = num;
+		((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset;
 		float num2 = posY / scrinBalansHeight;
 		Rect pixelInset3 = ((Component)this).GetComponent<GUITexture>().pixelInset;
-		float y = (pixelInset3.y = num2);
-		Rect pixelInset4 = (((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset3);
+		pixelInset3.y = num2;
+		((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset3;
 		float num3 = shirina / scrinBalansWidth;
 		Rect pixelInset5 = ((Component)this).GetComponent<GUITexture>().pixelInset;
-		float width = (pixelInset5.width = num3);
-		Rect pixelInset6 = (((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset5);
+		pixelInset5.width = num3;
+		((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset5;
 		float num4 = vysota / scrinBalansHeight;
 		Rect pixelInset7 = ((Component)this).GetComponent<GUITexture>().pixelInset;
-		float height = (pixelInset7.height = num4);
-		Rect pixelInset8 = (((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset7);
+		pixelInset7.height = num4;
+		((Component)this).GetComponent<GUITexture>().pixelInset = pixelInset7;
 	}
 
 	public virtual void Main()

@@ -35,12 +35,12 @@ public class Text_balance : MonoBehaviour
 		float num = pos_X / BalansWidth;
 		// Vector2 is a struct, so the edited copy must be assigned back to take effect.
 		Vector2 pixelOffset = ((Component)this).GetComponent<GUIText>().pixelOffset;
-		float x = (pixelOffset.x = num);
-		Vector2 pixelOffset2 = (((Component)this).GetComponent<GUIText>().pixelOffset = pixelOffset);
+		pixelOffset.x = num;
+		((Component)this).GetComponent<GUIText>().pixelOffset = pixelOffset;
 		float num2 = pos_Y / BalansHeight;
 		Vector2 pixelOffset3 = ((Component)this).GetComponent<GUIText>().pixelOffset;
-		float y = (pixelOffset3.y = num2);
-		Vector2 pixelOffset4 = (((Component)this).GetComponent<GUIText>().pixelOffset = pixelOffset3);
+		pixelOffset3.y = num2;
+		((Component)this).GetComponent<GUIText>().pixelOffset = pixelOffset3;
 		((Component)this).GetComponent<GUIText>().fontSize = (int)(textSize / BalansHeight);
 	}
 
